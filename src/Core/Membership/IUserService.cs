@@ -1,0 +1,15 @@
+using Core.Data;
+using Core.Resources;
+using Core.Util;
+using Core.Domain.Authentication;
+
+namespace Core.Membership
+{
+    public interface IUserService
+    {
+        /// <summary>
+        /// Checks a user and password pair; the rule belongs to the implementer.
+        /// </summary>
+        bool IsValidUser(string user, string password);
+    }
+}

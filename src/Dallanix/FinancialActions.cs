@@ -1,0 +1,11 @@
+namespace Dallanix
+{
+	/// <summary>
+	/// Two actions, with odd values.
+	/// </summary>
+	public enum FinancialActions
+	{
+		Sell = 1,
+		Buy = 3,
+	}
+}

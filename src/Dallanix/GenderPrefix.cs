@@ -1,0 +1,12 @@
+namespace Dallanix
+{
+	/// <summary>
+	/// Title prefixes use odd values.
+	/// </summary>
+	public enum GenderPrefix
+	{
+		Mr = 1,
+		Mrs = 3,
+		Ms = 5,
+	}
+}

@@ -1,0 +1,8 @@
+namespace Dallanix
+{
+	public enum InventoryReportTypes
+	{
+		RemainingStock = 1,
+		Movement = 3,
+	}
+}

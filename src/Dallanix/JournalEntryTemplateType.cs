@@ -1,0 +1,11 @@
+namespace Dallanix
+{
+	/// <summary>
+	/// Template layouts.
+	/// </summary>
+	public enum JournalEntryTemplateType
+	{
+		Table = 1,
+		Mutilple = 3,
+	}
+}

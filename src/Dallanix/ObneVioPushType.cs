@@ -1,0 +1,11 @@
+namespace Dallanix
+{
+	/// <summary>
+	/// Values are 1 and 2.
+	/// </summary>
+	public enum ObneVioPushType
+	{
+		Transfer = 1,
+		BillPay = 2,
+	}
+}

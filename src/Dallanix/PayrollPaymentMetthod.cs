@@ -1,0 +1,10 @@
+namespace Dallanix
+{
+	/// <summary>
+	/// This enum has only one member.
+	/// </summary>
+	public enum PayrollPaymentMetthod
+	{
+		Kplus = 1,
+	}
+}
