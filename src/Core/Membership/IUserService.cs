@@ -1,7 +1,5 @@
-using Core.Data;
 using Core.Resources;
 using Core.Util;
-using Core.Domain.Authentication;
 
 namespace Core.Membership
 {

@@ -106,12 +106,12 @@ namespace Core.Util
                 }
 
                 // loop sections
-                foreach (DefaultSection section in sectionGroup.Sections)
+                foreach (string sectionName in sectionGroup.Sections.Keys)
                 {
                     // check section name
-                    if (!string.IsNullOrEmpty(section.SectionInformation.Name))
+                    if (!string.IsNullOrEmpty(sectionName))
                     {
-                        string groupSectionName = string.Format("{0}/{1}", _settingGroupName, section.SectionInformation.Name);
+                        string groupSectionName = string.Format("{0}/{1}", _settingGroupName, sectionName);
 
                         // clear pre-section conf
                         System.Configuration.ConfigurationManager.RefreshSection(groupSectionName);
@@ -119,7 +119,7 @@ namespace Core.Util
                         var appSettingSection = (NameValueCollection)System.Configuration.ConfigurationManager.GetSection(groupSectionName);
                         if (appSettingSection == null || appSettingSection.Count <= 0)
                         {
-                            throw new ConfigurationErrorsException(string.Format("AppSetting Section {0} not found or empty.", section.SectionInformation.Name));
+                            throw new ConfigurationErrorsException(string.Format("AppSetting Section {0} not found or empty.", sectionName));
                         }
 
                         // check duplicate key
