@@ -33,17 +33,57 @@ namespace Core.Tests
         }
 
         /// <summary>
-        /// The job must not capture locals: it is serialized into the site's app domain.
+        /// The job must not capture locals: it is serialized into the site's app domain. A failure
+        /// comes back as a plain exception, since xunit's own cannot cross app domains.
         /// </summary>
-        public T Run<T>(Func<T> job)
+        public void Run(Action job)
         {
             HttpContext.Current = new HttpContext(new SimpleWorkerRequest("default.aspx", "", new StringWriter()));
-            return job();
+            try
+            {
+                job();
+            }
+            catch (Exception e)
+            {
+                throw new Exception(e.ToString());
+            }
         }
 
         public override object InitializeLifetimeService()
         {
             return null;
         }
+    }
+
+    /// <summary>
+    /// A request to default.aspx with a body, which keeps the headers and body of its response.
+    /// </summary>
+    public class TestRequest : SimpleWorkerRequest
+    {
+        private readonly byte[] _body;
+        private readonly string _contentType;
+        public readonly Dictionary<string, string> Headers = new Dictionary<string, string>();
+        public readonly MemoryStream Body = new MemoryStream();
+
+        public TestRequest(byte[] body = null, string contentType = null) : base("default.aspx", "", new StringWriter())
+        {
+            _body = body ?? new byte[0];
+            _contentType = contentType;
+        }
+
+        public override string GetHttpVerbName() => _body.Length > 0 ? "POST" : "GET";
+        public override byte[] GetPreloadedEntityBody() => _body;
+        public override bool IsEntireEntityBodyIsPreloaded() => true;
+
+        public override string GetKnownRequestHeader(int index)
+        {
+            if (index == HeaderContentLength) return _body.Length.ToString();
+            if (index == HeaderContentType) return _contentType;
+            return base.GetKnownRequestHeader(index);
+        }
+
+        public override void SendKnownResponseHeader(int index, string value) => Headers[GetKnownResponseHeaderName(index)] = value;
+        public override void SendUnknownResponseHeader(string name, string value) => Headers[name] = value;
+        public override void SendResponseFromMemory(byte[] data, int length) => Body.Write(data, 0, length);
     }
 }

@@ -34,12 +34,11 @@ namespace Core.Tests
         [Fact]
         public void DevWebLoadsTheWebConfigSectionGroup()
         {
-            var bucket = AspNetHost.Site(true).Run(() =>
+            AspNetHost.Site(true).Run(() =>
             {
                 InitialConfiguration(true, RegionEndpoint.USEast1, null, null);
-                return GetAppSetting("S3BucketName");
+                Assert.Equal("core-tests", GetAppSetting("S3BucketName"));
             });
-            Assert.Equal("core-tests", bucket);
         }
 
         [Fact]

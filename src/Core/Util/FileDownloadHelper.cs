@@ -144,7 +144,7 @@ namespace Core.Util
 
 
             var s3RelativeKey = Path.Combine(path, fileName);
-            var mediaFolder = ConfigurationManager.GetAppSetting("MediaFolder");
+            var mediaFolder = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("MediaFolder"));
             var localPath = Path.Combine(mediaFolder, fileName);
             if (!IsInsideFolder(mediaFolder, localPath))
             {

@@ -134,7 +134,9 @@ namespace Core.Util
 
                 using (var b = new System.Drawing.Bitmap(newWidth, newHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
                 {
-                    b.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                    // An image that states no resolution reads as 0 under Mono, which SetResolution refuses.
+                    if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
+                        b.SetResolution(img.HorizontalResolution, img.VerticalResolution);
 
                     using (var g = Graphics.FromImage(b))
                     {
@@ -333,7 +335,7 @@ namespace Core.Util
             string newPath = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + _fileInfo.TempFileName);
             if (!IsDirectChild(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder")), HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + "temp." + uniqueIdentifier)))
                 throw new ArgumentException("Invalid chunk identifier.");
-            var chunks = Directory.GetFiles(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + "temp." + uniqueIdentifier)).OrderBy(f => int.Parse(f.Split('\\').Last())).ToList();
+            var chunks = Directory.GetFiles(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + "temp." + uniqueIdentifier)).OrderBy(f => int.Parse(f.Split('\\', '/').Last())).ToList();
             foreach (var fileName in chunks)
             {
                 if (!File.Exists(newPath))
@@ -361,7 +363,7 @@ namespace Core.Util
             var folders = Directory.GetDirectories(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder")));
             foreach (var folder in folders)
             {
-                var chars = folder.Split('\\');
+                var chars = folder.Split('\\', '/');
                 if (chars[chars.Length - 1].StartsWith("temp."))
                     Directory.Delete(folder, true);
             }
@@ -610,7 +612,9 @@ namespace Core.Util
 
                 using (var b = new System.Drawing.Bitmap(newWidth, newHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
                 {
-                    b.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                    // An image that states no resolution reads as 0 under Mono, which SetResolution refuses.
+                    if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                        b.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
                     using (var g = Graphics.FromImage(b))
                     {
