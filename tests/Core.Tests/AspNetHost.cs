@@ -56,20 +56,27 @@ namespace Core.Tests
     }
 
     /// <summary>
-    /// A request to default.aspx with a body, which keeps the headers and body of its response.
+    /// A request for a page of a host from an address, with a body, which keeps the headers and
+    /// body of its response.
     /// </summary>
     public class TestRequest : SimpleWorkerRequest
     {
         private readonly byte[] _body;
-        private readonly string _contentType;
+        private readonly string _contentType, _host, _remoteAddress;
         public readonly Dictionary<string, string> Headers = new Dictionary<string, string>();
         public readonly MemoryStream Body = new MemoryStream();
 
-        public TestRequest(byte[] body = null, string contentType = null) : base("default.aspx", "", new StringWriter())
+        public TestRequest(byte[] body = null, string contentType = null, string page = "default.aspx", string host = "localhost", string remoteAddress = "127.0.0.1")
+            : base(page, "", new StringWriter())
         {
             _body = body ?? new byte[0];
             _contentType = contentType;
+            _host = host;
+            _remoteAddress = remoteAddress;
         }
+
+        public override string GetServerName() => _host;
+        public override string GetRemoteAddress() => _remoteAddress;
 
         public override string GetHttpVerbName() => _body.Length > 0 ? "POST" : "GET";
         public override byte[] GetPreloadedEntityBody() => _body;
@@ -79,6 +86,7 @@ namespace Core.Tests
         {
             if (index == HeaderContentLength) return _body.Length.ToString();
             if (index == HeaderContentType) return _contentType;
+            if (index == HeaderHost) return _host;
             return base.GetKnownRequestHeader(index);
         }
 

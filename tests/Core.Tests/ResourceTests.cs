@@ -1,3 +1,4 @@
+using Core.Extensions;
 using Core.Resources;
 using Dallanix;
 using Xunit;
@@ -11,6 +12,16 @@ namespace Core.Tests
         {
             Assert.Equal("Apr", LblCommon.April);
             Assert.Equal("The password is wrong.", LblCommonValidation.WrongPassword);
+        }
+
+        [Theory]
+        [InlineData(CultureType.EN)]
+        [InlineData(CultureType.TH)]
+        public void TranslateResourceAndGetKeyReadTheCultureOrItsNeutralParent(CultureType culture)
+        {
+            Assert.Equal("Apr", LblCommon.ResourceManager.TranslateResource("April", culture));
+            Assert.Equal("AprilFull", LblCommon.ResourceManager.GetKey("April", culture));
+            Assert.Null(LblCommon.ResourceManager.GetKey("No entry holds this", culture));
         }
 
         [Fact]

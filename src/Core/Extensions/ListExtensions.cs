@@ -55,7 +55,7 @@ namespace Core.Extensions
                 {
                     if (columnsProperties[i].CanRead)
                     {
-                        row[i] = columnsProperties[i].GetValue(item, null);
+                        row[i] = columnsProperties[i].GetValue(item, null) ?? DBNull.Value;
                     }
                 }
                 dt.Rows.Add(row);

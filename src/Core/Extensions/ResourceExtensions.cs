@@ -22,7 +22,7 @@ namespace Core.Extensions
 
         /// <summary>
         /// Reverse lookup that returns the key of the first entry whose text equals Value exactly.
-        /// With no match, the default entry has a null Key and the call fails.
+        /// With no match, it gives null.
         /// </summary>
         public static string GetKey(this ResourceManager ResourceManager, string Value, CultureType Language)
         {
@@ -31,7 +31,7 @@ namespace Core.Extensions
                     .Cast<DictionaryEntry>()
                     .Where(a => a.Value.ToString() == Value)
                     .FirstOrDefault()
-                    .Key.ToString()
+                    .Key?.ToString()
                     .Trim();
         }
     }
