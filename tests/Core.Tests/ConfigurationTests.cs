@@ -41,24 +41,31 @@ namespace Core.Tests
             });
         }
 
+        /// <summary>
+        /// Run in the site's app domain, as the tests' own domain would leave the SDK's timers
+        /// running when the runner unloads it, which can hang Mono.
+        /// </summary>
         [Fact]
         public void OtherEnvironmentsLoadBothSecrets()
         {
-            var client = new AmazonSecretsManagerClient(RegionEndpoint.USEast1);
-            string generalId = "core-tests/general/" + Guid.NewGuid(), secretId = "core-tests/secret/" + Guid.NewGuid();
-            client.CreateSecretAsync(new CreateSecretRequest { Name = generalId, SecretString = JsonConvert.SerializeObject(new Dictionary<string, string> { { "VATRate", "10" } }) }).Wait();
-            client.CreateSecretAsync(new CreateSecretRequest { Name = secretId, SecretString = JsonConvert.SerializeObject(new Dictionary<string, string> { { "AppID", "SECRET01" } }) }).Wait();
-            _environmentName = "PROD";
-            try
+            AspNetHost.Site(true).Run(() =>
             {
-                InitialConfiguration(false, RegionEndpoint.USEast1, generalId, secretId);
-                Assert.Equal("10", GetAppSetting("VATRate"));
-                Assert.Equal("SECRET01", GetAppSetting("AppID"));
-            }
-            finally
-            {
-                _environmentName = "DEV";
-            }
+                var client = new AmazonSecretsManagerClient(RegionEndpoint.USEast1);
+                string generalId = "core-tests/general/" + Guid.NewGuid(), secretId = "core-tests/secret/" + Guid.NewGuid();
+                client.CreateSecretAsync(new CreateSecretRequest { Name = generalId, SecretString = JsonConvert.SerializeObject(new Dictionary<string, string> { { "VATRate", "10" } }) }).Wait();
+                client.CreateSecretAsync(new CreateSecretRequest { Name = secretId, SecretString = JsonConvert.SerializeObject(new Dictionary<string, string> { { "AppID", "SECRET01" } }) }).Wait();
+                _environmentName = "PROD";
+                try
+                {
+                    InitialConfiguration(false, RegionEndpoint.USEast1, generalId, secretId);
+                    Assert.Equal("10", GetAppSetting("VATRate"));
+                    Assert.Equal("SECRET01", GetAppSetting("AppID"));
+                }
+                finally
+                {
+                    _environmentName = "DEV";
+                }
+            });
         }
 
         [Fact]
