@@ -99,7 +99,7 @@ namespace Core.Tests
             {
                 Load();
                 var body = new MemoryStream();
-                foreach (var (name, data) in new[] { ("photo.jpg", Jpeg(400, 300)), ("report.pdf", Pdf) })
+                foreach (var (name, data) in new[] { ("photo.jpg", Jpeg(400, 300)), ("report.pdf", Pdf), ("later.jpg", Jpeg(400, 300)) })
                 {
                     var head = Encoding.ASCII.GetBytes("--XyZ\r\nContent-Disposition: form-data; name=\"files\"; filename=\"" + name + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
                     body.Write(head, 0, head.Length);
@@ -125,6 +125,9 @@ namespace Core.Tests
                 Assert.Equal(HttpContext.Current.Server.MapPath("~/Content/images/none.jpg"), pdf.ThumbPath);
                 Assert.Equal(Pdf, Get("media-test/company1/pdfs/" + pdf.FileName));
                 Assert.Equal(Pdf, Get("media-test/company1/pdfs/medium/" + pdf.FileName));
+
+                // A file that is no image leaves the thumbnails of the images after it.
+                Assert.Equal(new Size(100, 75), SizeOf(Get("media-test/company1/images/thumbs/" + infos[2].FileName)));
             });
         }
 
@@ -140,6 +143,10 @@ namespace Core.Tests
                 Assert.Equal(MediaTypes.Image, info.MediaType);
                 Assert.Equal(new Size(200, 300), SizeOf(Get("company1/images/" + info.FileName)));
                 Assert.Equal(new Size(66, 100), SizeOf(Get("company1/images/thumbs/" + info.FileName)));
+
+                var turned = new MemoryStream();
+                ChangeOrientation(new MemoryStream(TiffTurned(300, 200)), ImageFormat.Tiff).CopyTo(turned);
+                Assert.Equal(new Size(200, 300), SizeOf(turned.ToArray()));
 
                 DeletFile(settings, info.FileName);
                 foreach (var sub in settings.SubPaths.Keys)
@@ -160,11 +167,15 @@ namespace Core.Tests
                     UploadChunks(new HttpContextWrapper(HttpContext.Current), info, "upload1", number);
                 }
 
+                UploadChunks(new HttpContextWrapper(HttpContext.Current), new UploadedFileInfo { FileName = "other.txt" }, "upload2", "1");
+
                 ProcessChunks("upload1", info);
 
                 var dataLib = HttpContext.Current.Server.MapPath("~/DataLib/");
                 Assert.Equal("abc", File.ReadAllText(dataLib + "temp.joined.txt"));
-                Assert.Empty(Directory.GetDirectories(dataLib, "temp.*"));
+                Assert.False(Directory.Exists(dataLib + "temp.upload1"));
+                // Another upload's chunks stay until that upload is processed.
+                Assert.True(File.Exists(dataLib + "temp.upload2/1"));
             });
         }
 
@@ -206,6 +217,7 @@ namespace Core.Tests
                 }
                 Assert.Equal(Pdf, File.ReadAllBytes(media + "company1/pdfs/b.pdf"));
                 Assert.Equal(media + "company1/pdfs/b.pdf", saved[1].FilePath);
+                Assert.Equal(media + "company1/images/thumbs/a.jpg", saved[0].ThumbPath);
             });
         }
 

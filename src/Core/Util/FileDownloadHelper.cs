@@ -195,7 +195,7 @@ namespace Core.Util
             return image;
         }
 
-        private static bool IsInsideFolder(string folder, string candidatePath)
+        internal static bool IsInsideFolder(string folder, string candidatePath)
         {
             var baseFullPath = Path.GetFullPath(string.IsNullOrEmpty(folder) ? "." : folder)
                 .TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
@@ -209,10 +209,8 @@ namespace Core.Util
             {
                 using (WebClient client = new WebClient())
                 {
-                    using (MemoryStream memoryStream = new MemoryStream(client.DownloadData(address)))
-                    {
-                        return System.Drawing.Image.FromStream(memoryStream);
-                    }
+                    // The image reads its stream for as long as it lives, so the stream stays open.
+                    return System.Drawing.Image.FromStream(new MemoryStream(client.DownloadData(address)));
                 }
             }
             catch (Exception)

@@ -91,8 +91,7 @@ namespace Core.Util
                 }
                 else
                 {   
-                    _settings.SubPaths.Remove("thumbs/");
-                    _settings.SubPaths.ToList().ForEach(p => {
+                    _settings.SubPaths.Where(p => p.Key != "thumbs/").ToList().ForEach(p => {
                         //save original  
                         _s3Util.TransferFile(fileStream, _typeFolder + p.Key + _fileInfo.FileName);
                     });
@@ -273,7 +272,7 @@ namespace Core.Util
 
                 }
                 if (_fileInfo.MediaType == MediaTypes.Image)
-                    tempFileInfo.ThumbPath = ConfigurationManager.GetAppSetting("MediaFolder") + path + _settings.ThumbPath + tempFileInfo.TempFileName;
+                    tempFileInfo.ThumbPath = path + _settings.ThumbPath + _fileInfo.FileName;
                 else
                 {
 
@@ -364,7 +363,7 @@ namespace Core.Util
             foreach (var folder in folders)
             {
                 var chars = folder.Split('\\', '/');
-                if (chars[chars.Length - 1].StartsWith("temp."))
+                if (chars[chars.Length - 1] == "temp." + uniqueIdentifier)
                     Directory.Delete(folder, true);
             }
         }
@@ -380,6 +379,8 @@ namespace Core.Util
             {
                 rt = dir;
                 dir = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + "/" + dir);
+                if (!FileDownloadHelper.IsInsideFolder(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder")), dir))
+                    throw new ArgumentException("Invalid directory.");
             }
             DirectoryInfo selectedDirectory = new DirectoryInfo(dir);
             StringBuilder sb = new StringBuilder();
@@ -442,8 +443,10 @@ namespace Core.Util
                     }
 
                 }
-                Bitmap _bitmap = new Bitmap(image);
-                _bitmap.Save(_path);
+                using (Bitmap _bitmap = new Bitmap(image))
+                {
+                    _bitmap.Save(_path);
+                }
             }
         }
 
@@ -578,10 +581,13 @@ namespace Core.Util
                     }
 
                 }
-                Bitmap _bitmap = new Bitmap(image);
-                MemoryStream memoryStream = new MemoryStream();
-                 _bitmap.Save(memoryStream, imageFormat);
-                return memoryStream;
+                using (Bitmap _bitmap = new Bitmap(image))
+                {
+                    MemoryStream memoryStream = new MemoryStream();
+                    _bitmap.Save(memoryStream, imageFormat);
+                    memoryStream.Position = 0;
+                    return memoryStream;
+                }
             }
         }
 
