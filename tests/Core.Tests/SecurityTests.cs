@@ -49,10 +49,13 @@ namespace Core.Tests
             var first = RSACryptoProvider.GetPublicKeyFromContainer(container);
             Assert.Equal(first, RSACryptoProvider.GetPublicKeyFromContainer(container));
 
+            // The public key alone: the modulus of a 2048-bit key and the exponent.
             var integers = DerIntegers(Convert.FromBase64String(first));
-            var modulus = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = container }).ExportParameters(false).Modulus;
-            Assert.Equal(new byte[] { 0 }, integers[0]);
-            Assert.Equal(modulus, integers[1].SkipWhile(b => b == 0));
+            var key = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = container }).ExportParameters(false);
+            Assert.Equal(2, integers.Count);
+            Assert.Equal(256, key.Modulus.Length);
+            Assert.Equal(key.Modulus, integers[0].SkipWhile(b => b == 0));
+            Assert.Equal(key.Exponent, integers[1]);
 
             RSACryptoProvider.DeleteKeyFromContainer(container);
             Assert.NotEqual(first, RSACryptoProvider.GetPublicKeyFromContainer(container));

@@ -9,7 +9,7 @@ namespace Core.Security {
     public class RSACryptoProvider {
         // Generate a public/private key pair.  
         public static void GenKey_SaveInContainer(string ContainerName) {
-            // Creating the provider with a container name creates and persists a 1024-bit key pair
+            // Creating the provider with a container name creates and persists a 2048-bit key pair
             // there if the container has none.
             CspParameters cspParams = new CspParameters();
             // Specify the key container name.  
@@ -17,12 +17,12 @@ namespace Core.Security {
 
             // Create a new instance of RSACryptoServiceProvider. Pass  
             // the CspParameters class to use the key container.  
-            RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(1024, cspParams);
+            RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(2048, cspParams);
         }
 
         /// <summary>
-        /// Opens the named container, creating its key if needed, and returns base64 of a DER
-        /// SEQUENCE of INTEGERs built from the exported parameters.
+        /// Opens the named container, creating its key if needed, and returns base64 of the public
+        /// key as a DER SEQUENCE of two INTEGERs, the modulus and the exponent.
         /// </summary>
         public static string GetPublicKeyFromContainer(string ContainerName) {
             CspParameters cspParams = new CspParameters();
@@ -31,12 +31,13 @@ namespace Core.Security {
 
             // Create a new instance of RSACryptoServiceProvider. Pass  
             // the CspParameters class to use the key container.  
-            RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(1024, cspParams);
+            RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(2048, cspParams);
 
             StringWriter reader = new StringWriter();
 
             // Exports only the public parameters; the private fields come back null.
             RSAParameters rsaParams = rsaKey.ExportParameters(includePrivateParameters: false);
+            rsaKey.Dispose();
             string publicKeyString = null;
 
             // Write the encoded public key  
@@ -47,16 +48,7 @@ namespace Core.Security {
                 writer.Write((byte)0x30); // SEQUENCE  
                 using (MemoryStream innerStream = new MemoryStream()) {
                     BinaryWriter innerWriter = new BinaryWriter(innerStream);
-                    EncodeIntegerBigEndian(innerWriter, new byte[] { 0x00 }); // Version  
                     EncodeIntegerBigEndian(innerWriter, rsaParams.Modulus);
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
-                    //Private Encoding
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
-                    EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
                     EncodeIntegerBigEndian(innerWriter, rsaParams.Exponent);
 
                     int length = (int)innerStream.Length;
@@ -153,7 +145,7 @@ namespace Core.Security {
 
             // the CspParameters class to use the key container.  
 
-            RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(1024, cspParams);
+            RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(2048, cspParams);
 
 
             // Delete the key entry in the container.  

@@ -9,16 +9,17 @@ namespace Core.Util
         public static string GetHash(string input)
         {
             //Prepare
-            var sha = new SHA256CryptoServiceProvider();
+            using (var sha = new SHA256CryptoServiceProvider())
+            {
+                //Change string to byte[]
+                byte[] inputBytes = Encoding.UTF8.GetBytes(input);
 
-            //Change string to byte[]
-            byte[] inputBytes = Encoding.UTF8.GetBytes(input);
+                //Process
+                byte[] hashedBytes = sha.ComputeHash(inputBytes);
 
-            //Process
-            byte[] hashedBytes = sha.ComputeHash(inputBytes);
-
-            //Return string
-            return Convert.ToBase64String(hashedBytes);
+                //Return string
+                return Convert.ToBase64String(hashedBytes);
+            }
         }
 
         public static string Base64Encode(string plaintext)
