@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 
 namespace Core.Extensions
@@ -40,13 +41,13 @@ namespace Core.Extensions
         }
 
         /// <summary>
-        /// Cell i is filled from property i, so the column order must keep matching the
+        /// Cell i is filled from readable property i, so the column order must keep matching the
         /// GetProperties order.
         /// </summary>
         public static DataTable ToDataTable<T>(this IEnumerable<T> items)
         {
             DataTable dt = CreateDataTableForPropertiesOfType<T>();
-            PropertyInfo[] columnsProperties = typeof(T).GetProperties();
+            PropertyInfo[] columnsProperties = typeof(T).GetProperties().Where(p => p.CanRead).ToArray();
 
             foreach (T item in items)
             {

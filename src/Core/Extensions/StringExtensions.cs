@@ -11,6 +11,9 @@ namespace Core.Extensions
 {
     public static class StringExtensions
     {
+        // One generator for every call: generators made close together in time give the same digits.
+        private static readonly Random random = new Random();
+
         /// <summary>
         /// Uses the current UI culture's casing rules. Null or empty comes back unchanged.
         /// </summary>
@@ -383,7 +386,7 @@ namespace Core.Extensions
 
             str = RemoveWhitespace(str);
 
-            if (!string.IsNullOrEmpty(prefix))
+            if (!string.IsNullOrEmpty(prefix) && str.Length > 0)
             {
                 if (str[0] == '0')
                 {
@@ -415,7 +418,7 @@ namespace Core.Extensions
                 str = str.Insert(8, " ");
             }
 
-            if (!string.IsNullOrEmpty(prefix))
+            if (!string.IsNullOrEmpty(prefix) && str.Length > 0)
             {
                 if (str[0] == '0')
                 {
@@ -545,7 +548,7 @@ namespace Core.Extensions
             return string.Format("{0}{1}{2}",
                 ConfigurationManager.GetAppSetting("AppID"),
                 DateTime.Now.ToString("yyyyMMdd"),
-                new Random().Next(0,1000000).ToString("000000"));
+                NextSixDigits().ToString("000000"));
         }
 
         /// <summary>
@@ -573,7 +576,15 @@ namespace Core.Extensions
                 return str;
             }
 
-            return new Random().Next(0, 1000000).ToString("000000");
+            return NextSixDigits().ToString("000000");
+        }
+
+        private static int NextSixDigits()
+        {
+            lock (random)
+            {
+                return random.Next(0, 1000000);
+            }
         }
     }
 }
