@@ -66,8 +66,7 @@ namespace Dallanix
 
     /// <summary>
     /// The numbers match PurchaseStatus, so a cast between the two keeps its meaning. The exception
-    /// is ApprovedAndProcessed = 9, which has no counterpart in PurchaseStatus. 0x11 is 17 and 0x13
-    /// is 19, which continue the odd-number run after 15.
+    /// is ApprovedAndProcessed = 9, which has no counterpart in PurchaseStatus.
     /// </summary>
     public enum PurchaseOrderStatus
     {
@@ -79,8 +78,8 @@ namespace Dallanix
         PushPayAwaiting = 11,
         PushPayProcessed = 13,
         PushPayRejected = 15,
-        PushPayPartial = 0x11,
-        PushPayPendingPayments = 0x13
+        PushPayPartial = 17,
+        PushPayPendingPayments = 19
     }
 
     /// <summary>
@@ -96,8 +95,8 @@ namespace Dallanix
         PushPayAwaiting = 11,
         PushPayProcessed = 13,
         PushPayRejected = 15,
-        PushPayPartial = 0x11,
-        PushPayPendingPayments = 0x13
+        PushPayPartial = 17,
+        PushPayPendingPayments = 19
     }
 
     public enum PurchaseTaxStatus
@@ -157,10 +156,7 @@ namespace Dallanix
     {
         TIVC01 = 1,
         TIVC02 = 3,
-        /// <summary>
-        /// 0x63 is 99.
-        /// </summary>
-        TIVC99 = 0x63
+        TIVC99 = 99
     }
 
     public enum ReceiptStatus
@@ -196,12 +192,11 @@ namespace Dallanix
         CashShortOrOver = 1,
         CashDiscount = 3,
         /// <summary>
-        /// 0x33, 0x35 and 0x37 are 51, 53 and 55. This places the Sales* kinds in their own range
-        /// apart from the values 1 and 3.
+        /// This places the Sales* kinds in their own range, apart from the values 1 and 3.
         /// </summary>
-        SalesCashShortOrOver = 0x33,
-        SalesDiscount = 0x35,
-        SalesBankFee = 0x37
+        SalesCashShortOrOver = 51,
+        SalesDiscount = 53,
+        SalesBankFee = 55
     }
 
     /// <summary>
@@ -229,37 +224,25 @@ namespace Dallanix
         SalesByProductAdvance = 61,
         SalesByPerson = 62,
         SalesByPersonAdvance = 63,
-        /// <summary>
-        /// 0x40 is 64 and 0x41 is 65, which follow SalesByPersonAdvance = 63.
-        /// </summary>
-        SalesByCustomer = 0x40,
-        SalesByCustomerAdvance = 0x41,
+        SalesByCustomer = 64,
+        SalesByCustomerAdvance = 65,
         Quotation = 70,
         BillingNote = 80,
         ReceiveInventory = 90,
         StocksReport = 91,
         GroupStockReport = 92,
         Expense = 100,
-        /// <summary>
-        /// 0x6e is 110, which sits between Expense = 100 and ProfitAndLossOneMonth = 120.
-        /// </summary>
-        WithHoldingTax = 0x6e,
+        WithHoldingTax = 110,
         ProfitAndLossOneMonth = 120,
-        /// <summary>
-        /// 0x79 is 121, one after ProfitAndLossOneMonth.
-        /// </summary>
-        ProfitAndLossMultipleMonth = 0x79,
+        ProfitAndLossMultipleMonth = 121,
         Receipt = 130,
         CreditNote = 140,
         DebitNote = 150,
         TaxInvoice = 160,
         Payroll = 170,
-        /// <summary>
-        /// 0xab, 0xac and 0xad are 171, 172 and 173, which follow Payroll = 170.
-        /// </summary>
-        PayrollSummary = 0xab,
-        PayrollGroup = 0xac,
-        PayrollSscSummary = 0xad,
+        PayrollSummary = 171,
+        PayrollGroup = 172,
+        PayrollSscSummary = 173,
         ContactGrid = 180,
         ProductGrid = 190,
         ExportContact = 200,
@@ -471,10 +454,7 @@ namespace Dallanix
         SUB_SUSPENSION = 11,
         SUB_REACTIVATION = 13,
         SUB_TERMINATION = 15,
-        /// <summary>
-        /// 0x11 is 17, the next odd value after 15.
-        /// </summary>
-        PACKAGE_RESENDCODE = 0x11
+        PACKAGE_RESENDCODE = 17
     }
 
     public enum TutorialType
