@@ -33,8 +33,6 @@ namespace Core.Security {
             // the CspParameters class to use the key container.  
             RSACryptoServiceProvider rsaKey = new RSACryptoServiceProvider(2048, cspParams);
 
-            StringWriter reader = new StringWriter();
-
             // Exports only the public parameters; the private fields come back null.
             RSAParameters rsaParams = rsaKey.ExportParameters(includePrivateParameters: false);
             rsaKey.Dispose();

@@ -33,13 +33,13 @@ namespace Core.Util {
 		/// Counts working days in [start, end). For example, Monday to the next Monday gives 5.
 		/// </summary>
 		public static int CountWorkingDays(DateTime start, DateTime end) {
-			int wholeWeeks = 0 ;
+			int workingDays = 0;
 			for (var currLoopDate = start; currLoopDate < end; currLoopDate = currLoopDate.AddDays(1)) {
 				if (WorkingDay(currLoopDate)) {
-					wholeWeeks++;
+					workingDays++;
 				}
 			}
-            return wholeWeeks;
+            return workingDays;
 		}
 
 	}

@@ -183,14 +183,14 @@ namespace Core.Util
                 path += "images/";
             }
 
-            var image = DownloaImage(path + fileName);
+            var image = DownloadImage(path + fileName);
 
             return image;
         }
 
         public static Image GetImageFromFile(FileDownloadSettings _setting, string path, string originalFileName = null)
         {
-            var image = DownloaImage(path);
+            var image = DownloadImage(path);
 
             return image;
         }
@@ -203,7 +203,7 @@ namespace Core.Util
             return fullPath.StartsWith(baseFullPath, StringComparison.OrdinalIgnoreCase);
         }
 
-        private static Image DownloaImage(string address)
+        private static Image DownloadImage(string address)
         {
             try
             {

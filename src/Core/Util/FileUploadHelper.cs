@@ -82,8 +82,8 @@ namespace Core.Util
                         else
                         {
                             //save others
-                            var newbitmap = CreateImageThumbFromFile(stream, img_format,p.Value.Point.Value.X, p.Value.Point.Value.Y,p.Value.Compression);
-                            _s3Util.TransferFile(newbitmap, _typeFolder + p.Key + _fileInfo.FileName);
+                            var thumbStream = CreateImageThumbFromFile(stream, img_format,p.Value.Point.Value.X, p.Value.Point.Value.Y,p.Value.Compression);
+                            _s3Util.TransferFile(thumbStream, _typeFolder + p.Key + _fileInfo.FileName);
                         }
                     });
                   _fileInfo.ThumbPath = ConfigurationManager.GetAppSetting("MediaDomain") + _baseFolder + _settings.ThumbPath + _fileInfo.FileName;
@@ -287,10 +287,10 @@ namespace Core.Util
 
         public static void ClearTempFiles(string pathPrefix = "")
         {
-            string _dataLibFolder = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("MediaFolder"));
-            if (pathPrefix != string.Empty && Directory.Exists(_dataLibFolder + pathPrefix))
+            string _mediaFolder = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("MediaFolder"));
+            if (pathPrefix != string.Empty && Directory.Exists(_mediaFolder + pathPrefix))
             {
-                string full = _dataLibFolder + pathPrefix;
+                string full = _mediaFolder + pathPrefix;
                 var origFiles = new List<string>(Directory.GetFiles(full, "original.*"));
                 origFiles.ForEach(file => { File.Delete(file); });
 
@@ -362,22 +362,22 @@ namespace Core.Util
             var folders = Directory.GetDirectories(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder")));
             foreach (var folder in folders)
             {
-                var chars = folder.Split('\\', '/');
-                if (chars[chars.Length - 1] == "temp." + uniqueIdentifier)
+                var segments = folder.Split('\\', '/');
+                if (segments[segments.Length - 1] == "temp." + uniqueIdentifier)
                     Directory.Delete(folder, true);
             }
         }
 
         public static StringBuilder GetMediaFileList(string dir)
         {
-            string rt = "";
+            string relativeDir = "";
             if (dir == "Initiate")
             {
                 dir = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder"));
             }
             else
             {
-                rt = dir;
+                relativeDir = dir;
                 dir = HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + "/" + dir);
                 if (!FileDownloadHelper.IsInsideFolder(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder")), dir))
                     throw new ArgumentException("Invalid directory.");
@@ -387,7 +387,7 @@ namespace Core.Util
             sb.Append("<ul class=\"jqueryFileTree\" style=\"display: none;\">\n");
             foreach (DirectoryInfo directoryItem in selectedDirectory.GetDirectories())
             {
-                sb.Append("\t<li class=\"directory collapsed\"><a href=\"#\" rel=\"" + rt + directoryItem.Name + "/\">" + directoryItem.Name + "</a></li>" + '\n');
+                sb.Append("\t<li class=\"directory collapsed\"><a href=\"#\" rel=\"" + relativeDir + directoryItem.Name + "/\">" + directoryItem.Name + "</a></li>" + '\n');
             }
 
             foreach (FileInfo fileItem in selectedDirectory.GetFiles())
@@ -397,7 +397,7 @@ namespace Core.Util
                 {
                     ext = fileItem.Extension.Substring(1).ToLower();
                 }
-                sb.Append("\t<li class=\"file ext_" + ext + "\"><a href=\"#\" rel=\"" + rt + fileItem.Name + "\">" + fileItem.Name + "</a></li>" + '\n');
+                sb.Append("\t<li class=\"file ext_" + ext + "\"><a href=\"#\" rel=\"" + relativeDir + fileItem.Name + "\">" + fileItem.Name + "</a></li>" + '\n');
             }
             sb.Append("</ul>");
             return sb;
@@ -535,8 +535,8 @@ namespace Core.Util
                     else
                     {
                         //save others
-                        var newbitmap = CreateImageThumbFromFile(stream, img_format, p.Value.Point.Value.X, p.Value.Point.Value.Y,p.Value.Compression);
-                        _s3Util.TransferFile(newbitmap, _typeFolder + p.Key + _fileInfo.FileName);
+                        var thumbStream = CreateImageThumbFromFile(stream, img_format, p.Value.Point.Value.X, p.Value.Point.Value.Y,p.Value.Compression);
+                        _s3Util.TransferFile(thumbStream, _typeFolder + p.Key + _fileInfo.FileName);
                     }
                 });
                 _fileInfo.ThumbPath = _typeFolder + _settings.ThumbPath + _fileInfo.FileName;
