@@ -562,7 +562,7 @@ namespace Core.Extensions
                 return str.ToUpper();
             }
 
-            return string.Format("{0}", System.Guid.NewGuid().ToString("N").Substring(0,4)).ToUpper();
+            return System.Guid.NewGuid().ToString("N").Substring(0,4).ToUpper();
         }
 
         /// <summary>

@@ -76,9 +76,7 @@ namespace Core.Routing {
 
             // Anchored so the whole host must equal the site id, ignoring case. The site id is not
             // escaped, so any regex characters in it act as pattern syntax.
-            string httpsHost = string.Format(@"^{0}$", info.Host);
-
-            info.HostConstraint = new HostConstraint(httpsHost);
+            info.HostConstraint = new HostConstraint(string.Format(@"^{0}$", info.Host));
 
             // TH and COM default to Thai; every other top domain defaults to English.
             if (topDomain == TopDomain.TH || topDomain == TopDomain.COM) {

@@ -85,7 +85,7 @@ namespace Core.Util
                 // get default appsetting group name
                 if (string.IsNullOrEmpty(_settingGroupName))
                 {
-                    throw new ConfigurationErrorsException(string.Format("Default Group AppSetting name is null or empty"));
+                    throw new ConfigurationErrorsException("Default Group AppSetting name is null or empty");
                 }
 
                 // if web project
@@ -133,7 +133,7 @@ namespace Core.Util
                     }
                     else
                     {
-                        throw new ConfigurationErrorsException(string.Format("AppSetting Section name is empty."));
+                        throw new ConfigurationErrorsException("AppSetting Section name is empty.");
                     }
                 }
             }

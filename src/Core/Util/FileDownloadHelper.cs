@@ -3,7 +3,6 @@ using Dallanix;
 using System;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Mime;
 using System.Web;
@@ -21,7 +20,6 @@ namespace Core.Util
         public static void DownloadFile(string documentType, string fileName, FileDownloadSettings _setting, string path, string originalFileName = null, string FolderName = null)
         {
             var response = HttpContext.Current.Response;
-            string extension = fileName.Split('.').Last().ToLower();
 
             path += FolderName != null ? FolderName + "/" : documentType + "/";
 
@@ -79,7 +77,6 @@ namespace Core.Util
 
         public static byte[] DownloadFileToByteArray(string fileName, FileDownloadSettings _setting, string originalFileName = null, bool isCustomTemp = false)
         {
-            string extension = fileName.Split('.').Last().ToLower();
             string path = _setting.PathPrefix;
 
             var mediaType = FileUploadHelper.getMediaType(fileName);
@@ -110,9 +107,7 @@ namespace Core.Util
             }
 
             var s3Util = new S3Util();
-            var s3ByteArray = s3Util.DownloadFileToByteArray(path + fileName);
-
-            return s3ByteArray;
+            return s3Util.DownloadFileToByteArray(path + fileName);
         }
 
         public static void DownloadFileToTemp(FileDownloadSettings _setting, string fileName)
@@ -158,7 +153,6 @@ namespace Core.Util
 
         public static Image GetImageFromFile(string fileName, FileDownloadSettings _setting, string path, string originalFileName = null)
         {
-            string extension = fileName.Split('.').Last().ToLower();
 
             var mediaType = FileUploadHelper.getMediaType(fileName);
 
@@ -183,16 +177,12 @@ namespace Core.Util
                 path += "images/";
             }
 
-            var image = DownloadImage(path + fileName);
-
-            return image;
+            return DownloadImage(path + fileName);
         }
 
         public static Image GetImageFromFile(FileDownloadSettings _setting, string path, string originalFileName = null)
         {
-            var image = DownloadImage(path);
-
-            return image;
+            return DownloadImage(path);
         }
 
         internal static bool IsInsideFolder(string folder, string candidatePath)
