@@ -30,7 +30,7 @@ namespace Dallanix
 		/// <summary>
 		/// This shares 4096 with ViewInvoice, so a flag test for either one passes for both.
 		/// </summary>
-		ViewReceipt = 4096, // 4096
+		ViewReceipt = 4096,
 		// Expense
 		ViewExpense = 65536L,
 		CreateExpense = 131072L,
