@@ -359,13 +359,7 @@ namespace Core.Util
                 }
                 File.Delete(fileName);
             }
-            var folders = Directory.GetDirectories(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder")));
-            foreach (var folder in folders)
-            {
-                var segments = folder.Split('\\', '/');
-                if (segments[segments.Length - 1] == "temp." + uniqueIdentifier)
-                    Directory.Delete(folder, true);
-            }
+            Directory.Delete(HttpContext.Current.Server.MapPath(ConfigurationManager.GetAppSetting("DataLibFolder") + "temp." + uniqueIdentifier), true);
         }
 
         public static StringBuilder GetMediaFileList(string dir)
