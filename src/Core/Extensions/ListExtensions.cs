@@ -54,10 +54,7 @@ namespace Core.Extensions
                 DataRow row = dt.NewRow();
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    if (columnsProperties[i].CanRead)
-                    {
-                        row[i] = columnsProperties[i].GetValue(item, null) ?? DBNull.Value;
-                    }
+                    row[i] = columnsProperties[i].GetValue(item, null) ?? DBNull.Value;
                 }
                 dt.Rows.Add(row);
             }

@@ -153,7 +153,6 @@ namespace Core.Util
 
         public static Image GetImageFromFile(string fileName, FileDownloadSettings _setting, string path, string originalFileName = null)
         {
-
             var mediaType = FileUploadHelper.getMediaType(fileName);
 
             if (mediaType == MediaTypes.Pdf)
